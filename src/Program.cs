@@ -17,7 +17,7 @@ namespace PartMaker
             {
                 var m2 = head.Replace("$folder", dire.Name);
                 string php = m2;
-                string name = dire + ".php";
+                string name = dire.Name + ".php";
                 foreach (var file in dire.GetFiles())
                 {
                     if (file.Name == ".filename")

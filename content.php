@@ -1,0 +1,2 @@
+<h2>$noformat</h2>
+<?php include "$folder/$file"; ?>

@@ -1,0 +1,3 @@
+<html>
+<body>
+<h1>$folder</h1>
