@@ -22,7 +22,7 @@ namespace PartMaker
                 {
                     if (file.Name == ".filename")
                     {
-                        name = File.ReadAllText("contents/" + dire.Name + "/" + file.Name);
+                        name = File.ReadAllText("contents/" + dire.Name + "/" + file.Name).Trim();
                         // Skip the name file so it never becomes a content block, wherever it
                         // falls in the listing.
                         continue;

@@ -16,7 +16,7 @@ namespace PartMaker
             Directory.CreateDirectory("contents/misc");
             File.WriteAllText("contents/gears/spur.v2.txt", "");
             File.WriteAllText("contents/gears/bevel.txt", "");
-            File.WriteAllText("contents/misc/.filename", "other.php");
+            File.WriteAllText("contents/misc/.filename", "other.php\n");
             try
             {
                 MainClass.Main(new string[0]);
