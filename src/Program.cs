@@ -15,8 +15,7 @@ namespace PartMaker
             DirectoryInfo d = new DirectoryInfo("contents");
             foreach (var dire in d.GetDirectories())
             {
-                var m2 = head.Replace("$folder", dire.Name);
-                string php = m2;
+                string php = head.Replace("$folder", dire.Name);
                 string name = dire.Name + ".php";
                 foreach (var file in dire.GetFiles())
                 {
